@@ -15,12 +15,12 @@ public class InstantiationScript : MonoBehaviour
 	public GameObject Coin100;
 	public GameObject fuelBonus;
 	/// <summary>
-	/// Counts fuel pickups spawned so far; trigger k fires only while VarFuel &lt; k. Static, so it
+	/// The last fuel trigger fired; trigger k fires only while VarFuel &lt; k and sets it to k. Static, so it
 	/// survives scene reloads and must be reset elsewhere for a replay to spawn anything again.
 	/// </summary>
 	public static int VarFuel = 0;
 	/// <summary>
-	/// Counts coin groups spawned so far; trigger k fires only while total &lt; k. Static like
+	/// The last coin trigger fired; trigger k fires only while total &lt; k and sets it to k. Static like
 	/// VarFuel, so a reloaded scene starts with the old count.
 	/// </summary>
 	public static int total = 0;
@@ -33,11 +33,10 @@ public class InstantiationScript : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// The counter must be incremented inside the block: the car stays in the one-unit window
+		// The counter must be set inside the block: the car stays in the one-unit window
 		// for several frames, and without the gate the group would spawn every frame. A car fast
-		// enough to cross the window in a single frame skips the group, and every later coin
-		// trigger then fails its total < k test, because it relies on earlier groups having raised
-		// the counter.
+		// enough to cross the window in a single frame skips the group; each later trigger sets
+		// the counter to its own k, so it still fires once.
 		if(Car.transform.position.x > 34 && Car.transform.position.x < 35 && total <1)
 		{
 			total = total + 1;
@@ -53,7 +52,7 @@ public class InstantiationScript : MonoBehaviour
 
 		if(Car.transform.position.x > 110 && Car.transform.position.x < 111 && total <2)
 		{
-			total = total + 1;
+			total = 2;
 			Instantiate(Coin5,new Vector3(111+10,3,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(112+11,3,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(113+12,3,0),Quaternion.Euler(0,180,0));
@@ -64,7 +63,7 @@ public class InstantiationScript : MonoBehaviour
 		
 		if(Car.transform.position.x > 369 && Car.transform.position.x < 370 && total <3)
 		{
-			total = total + 1;
+			total = 3;
 			Instantiate(Coin5,new Vector3(370+15,17,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(371+17,18,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(372+18,19,0),Quaternion.Euler(0,180,0));
@@ -74,7 +73,7 @@ public class InstantiationScript : MonoBehaviour
 
 		if(Car.transform.position.x > 960 && Car.transform.position.x < 961 && total <4)
 		{
-			total = total + 1;
+			total = 4;
 			Instantiate(Coin5,new Vector3(961+19,13,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(962+20,13,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(963+21,13,0),Quaternion.Euler(0,180,0));
@@ -87,7 +86,7 @@ public class InstantiationScript : MonoBehaviour
 		// frame: one at about x 1555 and one at about x 1635.
 		if(Car.transform.position.x > 1500 && Car.transform.position.x < 1501 && total <5)
 		{
-			total = total + 1;
+			total = 5;
 			Instantiate(Coin5,new Vector3(1501+54,15,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(1502+55,15,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(1503+56,15,0),Quaternion.Euler(0,180,0));
@@ -97,7 +96,7 @@ public class InstantiationScript : MonoBehaviour
 
 		if(Car.transform.position.x > 1500 && Car.transform.position.x < 1501 && total <6)
 		{
-			total = total + 1;
+			total = 6;
 			Instantiate(Coin5,new Vector3(1501+134,14,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(1502+135,14,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(1503+136,14,0),Quaternion.Euler(0,180,0));
@@ -109,7 +108,7 @@ public class InstantiationScript : MonoBehaviour
 		// Only group that spawns ten coins, two full runs of the five values, from x 2331 to 2349.
 		if(Car.transform.position.x > 2250 && Car.transform.position.x < 2251 && total <7)
 		{
-			total = total + 1;
+			total = 7;
 			Instantiate(Coin5,new Vector3(2251+80,20,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(2252+81,20,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(2253+82,20,0),Quaternion.Euler(0,180,0));
@@ -124,7 +123,7 @@ public class InstantiationScript : MonoBehaviour
 		
 		if(Car.transform.position.x > 2880 && Car.transform.position.x < 2881 && total <8)
 		{
-			total = total + 1;
+			total = 8;
 			Instantiate(Coin5,new Vector3(2881+21,28,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(2882+22,28,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(2883+23,28,0),Quaternion.Euler(0,180,0));
@@ -134,7 +133,7 @@ public class InstantiationScript : MonoBehaviour
 
 		if(Car.transform.position.x > 3500 && Car.transform.position.x < 3501 && total <9)
 		{
-			total = total + 1;
+			total = 9;
 			Instantiate(Coin5,new Vector3(3501+60,34,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(3502+61,35,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(3503+62,35,0),Quaternion.Euler(0,180,0));
@@ -143,7 +142,7 @@ public class InstantiationScript : MonoBehaviour
 		}
 		if(Car.transform.position.x > 4250 && Car.transform.position.x < 4251 && total <10)
 		{
-			total = total + 1;
+			total = 10;
 			Instantiate(Coin5,new Vector3(4251+23,30,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(4252+24,30,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(4253+25,30,0),Quaternion.Euler(0,180,0));
@@ -153,7 +152,7 @@ public class InstantiationScript : MonoBehaviour
 
 		if(Car.transform.position.x > 4370 && Car.transform.position.x < 4371 && total <11)
 		{
-			total = total + 1;
+			total = 11;
 			Instantiate(Coin5,new Vector3(4371+40,26,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(4372+41,27,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(4373+42,28,0),Quaternion.Euler(0,180,0));
@@ -163,7 +162,7 @@ public class InstantiationScript : MonoBehaviour
 
 		if(Car.transform.position.x > 4625 && Car.transform.position.x < 4626 && total <12)
 		{
-			total = total + 1;
+			total = 12;
 			Instantiate(Coin5,new Vector3(4626+40,26,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(4627+41,27,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(4628+42,27,0),Quaternion.Euler(0,180,0));
@@ -174,7 +173,7 @@ public class InstantiationScript : MonoBehaviour
 
 		if(Car.transform.position.x > 4720 && Car.transform.position.x < 4721 && total <13)
 		{
-			total = total + 1;
+			total = 13;
 			Instantiate(Coin5,new Vector3(4721+32,22,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(4722+33,23,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(4723+34,24,0),Quaternion.Euler(0,180,0));
@@ -186,7 +185,7 @@ public class InstantiationScript : MonoBehaviour
 		// 5151, so the coins sit one unit earlier than the pattern would give.
 		if(Car.transform.position.x > 5150 && Car.transform.position.x < 5151 && total <14)
 		{
-			total = total + 1;
+			total = 14;
 			Instantiate(Coin5,new Vector3(5150+58,33,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(5151+59,34,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(5152+60,34,0),Quaternion.Euler(0,180,0));
@@ -196,7 +195,7 @@ public class InstantiationScript : MonoBehaviour
 
 		if(Car.transform.position.x > 5820 && Car.transform.position.x < 5821 && total <15)
 		{
-			total = total + 1;
+			total = 15;
 			Instantiate(Coin5,new Vector3(5821+44,26,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin10,new Vector3(5822+45,27,0),Quaternion.Euler(0,180,0));
 			Instantiate(Coin25,new Vector3(5823+46,27,0),Quaternion.Euler(0,180,0));
@@ -214,90 +213,90 @@ public class InstantiationScript : MonoBehaviour
 		}
 		if(Car.transform.position.x > 480 && Car.transform.position.x < 481 && VarFuel <2)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 2;
 			Instantiate(fuelBonus,new Vector3(507,24,0),Quaternion.Euler(0,180,0));
 		}
 		if(Car.transform.position.x > 850 && Car.transform.position.x < 851 && VarFuel <3)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 3;
 			Instantiate(fuelBonus,new Vector3(890,25,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 1040 && Car.transform.position.x < 1041 && VarFuel <4)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 4;
 			Instantiate(fuelBonus,new Vector3(1080,42,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 1550 && Car.transform.position.x < 1551 && VarFuel <5)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 5;
 			Instantiate(fuelBonus,new Vector3(1580,24,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 1770 && Car.transform.position.x < 1771 && VarFuel <6)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 6;
 			Instantiate(fuelBonus,new Vector3(1810,13,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 2150 && Car.transform.position.x < 2151 && VarFuel <7)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 7;
 			Instantiate(fuelBonus,new Vector3(2180,21,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 2380 && Car.transform.position.x < 2381 && VarFuel <8)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 8;
 			Instantiate(fuelBonus,new Vector3(2410,23,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 2750 && Car.transform.position.x < 2751 && VarFuel <9)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 9;
 			Instantiate(fuelBonus,new Vector3(2780,22,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 2980 && Car.transform.position.x < 2981 && VarFuel <10)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 10;
 			Instantiate(fuelBonus,new Vector3(3010,23,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 3350 && Car.transform.position.x < 3351 && VarFuel <11)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 11;
 			Instantiate(fuelBonus,new Vector3(3380,29,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 3580 && Car.transform.position.x < 3581 && VarFuel <12)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 12;
 			Instantiate(fuelBonus,new Vector3(3610,22,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 3950 && Car.transform.position.x < 3951 && VarFuel <13)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 13;
 			Instantiate(fuelBonus,new Vector3(3980,29,0),Quaternion.Euler(0,180,0));
 		}
 
 		if(Car.transform.position.x > 4180 && Car.transform.position.x < 4181 && VarFuel <14)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 14;
 			Instantiate(fuelBonus,new Vector3(4210,22,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 4550 && Car.transform.position.x < 4551 && VarFuel <15)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 15;
 			Instantiate(fuelBonus,new Vector3(4580,26,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 4770 && Car.transform.position.x < 4771 && VarFuel <16)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 16;
 			Instantiate(fuelBonus,new Vector3(4800,35,0),Quaternion.Euler(0,180,0));
 		}
 		
@@ -305,25 +304,25 @@ public class InstantiationScript : MonoBehaviour
 		// both spawn in the same frame.
 		if(Car.transform.position.x > 5150 && Car.transform.position.x < 5151 && VarFuel <17)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 17;
 			Instantiate(fuelBonus,new Vector3(5180,20,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 5380 && Car.transform.position.x < 5381 && VarFuel <18)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 18;
 			Instantiate(fuelBonus,new Vector3(5410,21,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 5750 && Car.transform.position.x < 5751 && VarFuel <19)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 19;
 			Instantiate(fuelBonus,new Vector3(5780,27,0),Quaternion.Euler(0,180,0));
 		}
 		
 		if(Car.transform.position.x > 5970 && Car.transform.position.x < 5971 && VarFuel <20)
 		{
-			VarFuel = VarFuel + 1;
+			VarFuel = 20;
 			Instantiate(fuelBonus,new Vector3(6000,35,0),Quaternion.Euler(0,180,0));
 		}
 	}

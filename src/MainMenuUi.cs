@@ -34,6 +34,7 @@ public class MainMenuUi : MonoBehaviour {
         NGUITools.SetActive(muteButton, false);
         NGUITools.SetActive(musicButton, false);
         NGUITools.SetActive(musicOffButton, false);
+        NGUITools.SetActive(soundObject, PlayerPrefs.GetInt("music", 1) != 0);
 
     }
 	
@@ -59,7 +60,7 @@ public class MainMenuUi : MonoBehaviour {
             }
 
             // With music at 0 the soundObject is disabled. This happens only while the settings
-            // panel is open, so the music object is updated only on visits to that panel.
+            // panel is open, and in Start, which applies the saved pref on load.
             if (PlayerPrefs.GetInt("music") == 0)
             {
                 NGUITools.SetActive(musicOffButton, true);

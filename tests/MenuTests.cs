@@ -84,6 +84,9 @@ public class MenuTests
 	[Fact]
 	public void MusicButtonsSaveTheMusicPrefAndTheMusicFollows()
 	{
+		// The music saved as off stays off from the start.
+		Assert.False(soundObject.activeSelf);
+
 		Click(settingsButton);
 
 		Click(musicOffButton);
@@ -118,6 +121,7 @@ public class MenuTests
 		muteButton.SetActive(true);
 		musicButton.SetActive(true);
 		musicOffButton.SetActive(true);
+		soundObject.SetActive(true);
 
 		menu.SendMessage("Update");
 

@@ -84,6 +84,18 @@ public class SpawnTests
 		Frame(34.5f);
 		Frame(34.9f);
 		Assert.Equal(5, MonoBehaviour.instantiated.Count);
+
+		// A car that crosses a window in one frame still gets the next group and pickup only once.
+		Frame(109);
+		Frame(112);
+		Frame(229);
+		Frame(232);
+		Frame(369.5f);
+		Frame(369.6f);
+		Frame(480.5f);
+		Frame(480.6f);
+		Assert.Equal(10, Spawned("Coin").Length);
+		Assert.Single(Spawned("fuelBonus"));
 	}
 
 	[Fact]
