@@ -10,14 +10,12 @@ public class LevelCompleted : MonoBehaviour {
 	private float time;
 
 	private bool levelComplete;
-	private int temp;
 
 	void Start () {
 		levelComplete = false;
 		NGUITools.SetActive(levelCompletedSprite, false);
 		NGUITools.SetActive(levelCompleteSound, false);
 		time = 0.0F;
-		temp = 0;
 	}
 	public GameObject Gameoverpanel;
 	public UILabel finalScoreLabel;
