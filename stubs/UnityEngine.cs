@@ -130,7 +130,7 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Saved ints, kept in memory. An unset key reads 0.
+	/// Saved ints, kept in memory. An unset key reads the default given, else 0.
 	/// </summary>
 	public static class PlayerPrefs
 	{
@@ -182,6 +182,9 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>
+	/// The console log.
+	/// </summary>
 	public static class Debug
 	{
 		public static void Log(object message)
